@@ -10,11 +10,16 @@ namespace EVMELIO.SimpleWidgets2
     /// </summary>
     public class HatchStyleComboBox : SampleComboBox
     {
+        /// <summary>
+        /// The style names without Min, Max and LargeGrid, which name Horizontal and Cross again.
+        /// </summary>
+        private static readonly string[] names = Enum.GetNames(typeof(HatchStyle)).Except(new string[] { "Min", "Max", "LargeGrid" }).ToArray();
+
         public HatchStyleComboBox()
         {
-            foreach (HatchStyle style in Enum.GetValues(typeof(HatchStyle)).Cast<HatchStyle>().Distinct())
+            foreach (string name in names)
             {
-                Items.Add(style);
+                Items.Add(Enum.Parse(typeof(HatchStyle), name));
             }
         }
 
@@ -22,6 +27,11 @@ namespace EVMELIO.SimpleWidgets2
         {
             get { return SelectedItem == null ? HatchStyle.Horizontal : (HatchStyle)SelectedItem; }
             set { SelectedItem = value; }
+        }
+
+        protected override string GetItemName(object item)
+        {
+            return names[Items.IndexOf(item)];
         }
 
         protected override void DrawSample(Graphics g, Rectangle bounds, object item)

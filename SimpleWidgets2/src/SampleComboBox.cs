@@ -19,12 +19,20 @@ namespace EVMELIO.SimpleWidgets2
         /// </summary>
         protected abstract void DrawSample(Graphics g, Rectangle bounds, object item);
 
+        /// <summary>
+        /// The name drawn beside the item's sample.
+        /// </summary>
+        protected virtual string GetItemName(object item)
+        {
+            return item.ToString();
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             if (e.Index >= 0)
             {
                 object item = Items[e.Index];
-                Utils.DrawItem(e, item.ToString(), (g, bounds) => DrawSample(g, bounds, item));
+                Utils.DrawItem(e, GetItemName(item), (g, bounds) => DrawSample(g, bounds, item));
             }
             base.OnDrawItem(e);
         }
