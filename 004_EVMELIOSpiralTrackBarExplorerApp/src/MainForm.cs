@@ -639,7 +639,7 @@ namespace EVMELIO.SpiralTrackBar.ExplorerApp
             try
             {
                 sp.TrackFillSize = trackFillSize;
-                UpdateRange();
+                UpdateTrackFillSize();
             }
             catch (Exception exc)
             {
@@ -669,7 +669,7 @@ namespace EVMELIO.SpiralTrackBar.ExplorerApp
             try
             {
                 sp.MajorTickFrequency = freq;
-                UpdateRange();
+                UpdateMajorTick();
             }
             catch (Exception exc)
             {
@@ -689,7 +689,7 @@ namespace EVMELIO.SpiralTrackBar.ExplorerApp
             try
             {
                 sp.MinorTickFrequency = freq;
-                UpdateRange();
+                UpdateMinorTick();
             }
             catch (Exception exc)
             {
@@ -709,7 +709,7 @@ namespace EVMELIO.SpiralTrackBar.ExplorerApp
             try
             {
                 sp.TickLength = tickLength;
-                UpdateRange();
+                UpdateTickLength();
             }
             catch (Exception exc)
             {
