@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using EVMELIO.SimpleWidgets2;
@@ -173,7 +174,10 @@ namespace EVMELIO.Tests
             string xml = writer.ToString();
             Assert.Equal(Names, XDocument.Parse(xml).Root.Elements().Select(e => e.Name.LocalName));
             xml = xml.Replace("<TrackEnd>", "<Unknown><A>1</A></Unknown><TrackEnd>");
-            SpiralTrackBar loaded = (SpiralTrackBar)serializer.Deserialize(new StringReader(xml));
+            // Read as 004's Load Config reads a file.
+            XmlReaderSettings settings = new XmlReaderSettings();
+            settings.DtdProcessing = DtdProcessing.Prohibit;
+            SpiralTrackBar loaded = (SpiralTrackBar)serializer.Deserialize(XmlReader.Create(new StringReader(xml), settings));
             SpiralTrackBar fresh = new SpiralTrackBar();
             fresh.CopyPropertiesFrom(loaded);
             Assert.Equal(code, fresh.GenerateCode("spiral"));
