@@ -10,6 +10,21 @@ namespace EVMELIO.Tests
     public class SpiralExplorerTests
     {
         [Fact]
+        public void LeftPanelHoldsAllItsControlsAfterFontScaling()
+        {
+            using (MainForm form = new MainForm())
+            {
+                SplitContainer splitter = FormAccess.Get<SplitContainer>(form, "splitter");
+                // Lays out the panels as showing the form does.
+                splitter.PerformLayout();
+                foreach (Control control in splitter.Panel1.Controls)
+                {
+                    Assert.True(control.Right <= splitter.Panel1.ClientSize.Width, control.Name + " reaches past the left panel");
+                }
+            }
+        }
+
+        [Fact]
         public void SetAppliesTheTextAndDisablesSet()
         {
             using (MainForm form = new MainForm())

@@ -105,6 +105,10 @@ namespace EVMELIO.SpiralTrackBar.ExplorerApp
         public MainForm()
         {
             InitializeComponent();
+            // AutoScaleMode.Font scales the controls of the fixed left panel but not the panel's
+            // width, so it is widened by the same factor: the current font's dimensions over the
+            // designed AutoScaleDimensions (6 x 13). Unscaled, it keeps its designed width.
+            splitter.SplitterDistance = (int)Math.Round(splitter.SplitterDistance * CurrentAutoScaleDimensions.Width / 6F);
 
             // This must be captured before UpdateSize ever writes to sizeLabel. Otherwise the base
             // message would already hold an earlier size line, and the size text would repeat.
