@@ -104,23 +104,25 @@ namespace EVMELIO.SimpleWidgets2.ColorCircleDemoApp
 
 		private void innerColorButton_Click(object sender, System.EventArgs e)
 		{
-			ComboColorPickerDialog dialog = new ComboColorPickerDialog(innerColorLabel.BackColor, innerColorButton);
-
-			if (dialog.ShowDialog() == DialogResult.OK)
+			using (ComboColorPickerDialog dialog = new ComboColorPickerDialog(innerColorLabel.BackColor, innerColorButton))
 			{
-				innerColorLabel.BackColor = dialog.Color;
-				applyButton.Enabled = true;
+				if (dialog.ShowDialog() == DialogResult.OK)
+				{
+					innerColorLabel.BackColor = dialog.Color;
+					applyButton.Enabled = true;
+				}
 			}
 		}
 
 		private void outerColorButton_Click(object sender, System.EventArgs e)
 		{
-			ComboColorPickerDialog dialog = new ComboColorPickerDialog(outerColorLabel.BackColor, outerColorButton);
-
-			if (dialog.ShowDialog() == DialogResult.OK)
+			using (ComboColorPickerDialog dialog = new ComboColorPickerDialog(outerColorLabel.BackColor, outerColorButton))
 			{
-				outerColorLabel.BackColor = dialog.Color;
-				applyButton.Enabled = true;
+				if (dialog.ShowDialog() == DialogResult.OK)
+				{
+					outerColorLabel.BackColor = dialog.Color;
+					applyButton.Enabled = true;
+				}
 			}
 		}
 
@@ -153,8 +155,8 @@ namespace EVMELIO.SimpleWidgets2.ColorCircleDemoApp
 			UpdateStatus();
 
 			applyButton.Enabled = false;
-			// Save is enabled even after a failed build, when bm is null.
-			saveButton.Enabled = true;
+			// Save is enabled only while there is a bitmap to save.
+			saveButton.Enabled = bm != null;
 		}
 
 		private void bitmapPanel_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -186,41 +188,42 @@ namespace EVMELIO.SimpleWidgets2.ColorCircleDemoApp
 
 		private void saveButton_Click(object sender, System.EventArgs e)
 		{
-			SaveFileDialog saveFileDialog = new SaveFileDialog();
-
-			saveFileDialog.Filter = "Bitmap file (*.bmp)|*.bmp|Jpeg file (*.jpg)|*.jpg|PNG file (*.png)|*.png|Tiff file (*.tiff)|*.tiff|Gif file (*.gif)|*.gif|All files (*.*)|*.*";
-
-			if (saveFileDialog.ShowDialog() == DialogResult.OK)
+			using (SaveFileDialog saveFileDialog = new SaveFileDialog())
 			{
-				ImageFormat imgFormat;
-				string filename = saveFileDialog.FileName;
-				// Lower-cased so that ".PNG" and ".png" both match; an unlisted extension,
-				// including the "All files" choice without one, stops the save with a message.
-				string ext = Path.GetExtension(filename).ToLower();
+				saveFileDialog.Filter = "Bitmap file (*.bmp)|*.bmp|Jpeg file (*.jpg)|*.jpg|PNG file (*.png)|*.png|Tiff file (*.tiff)|*.tiff|Gif file (*.gif)|*.gif|All files (*.*)|*.*";
 
-				if (ext == ".bmp")
-					imgFormat = ImageFormat.Bmp;
-				else if (ext == ".jpg" || ext == ".jpeg")
-					imgFormat = ImageFormat.Jpeg;
-				else if (ext == ".png")
-					imgFormat = ImageFormat.Png;
-				else if (ext == ".tiff")
-					imgFormat = ImageFormat.Tiff;
-				else if (ext == ".gif")
-					imgFormat = ImageFormat.Gif;
-				else
+				if (saveFileDialog.ShowDialog() == DialogResult.OK)
 				{
-					MessageBox.Show("Unknown image file extension");
-					return;
-				}
+					ImageFormat imgFormat;
+					string filename = saveFileDialog.FileName;
+					// Lower-cased so that ".PNG" and ".png" both match; an unlisted extension,
+					// including the "All files" choice without one, stops the save with a message.
+					string ext = Path.GetExtension(filename).ToLower();
 
-				try
-				{
-					bm.Save(saveFileDialog.FileName, imgFormat);
-				}
-				catch (Exception ex)
-				{
-					MessageBox.Show("Could not save image file: " + ex.Message);
+					if (ext == ".bmp")
+						imgFormat = ImageFormat.Bmp;
+					else if (ext == ".jpg" || ext == ".jpeg")
+						imgFormat = ImageFormat.Jpeg;
+					else if (ext == ".png")
+						imgFormat = ImageFormat.Png;
+					else if (ext == ".tiff")
+						imgFormat = ImageFormat.Tiff;
+					else if (ext == ".gif")
+						imgFormat = ImageFormat.Gif;
+					else
+					{
+						MessageBox.Show("Unknown image file extension");
+						return;
+					}
+
+					try
+					{
+						bm.Save(saveFileDialog.FileName, imgFormat);
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show("Could not save image file: " + ex.Message);
+					}
 				}
 			}
 		}
@@ -236,6 +239,9 @@ namespace EVMELIO.SimpleWidgets2.ColorCircleDemoApp
 				{
 					components.Dispose();
 				}
+				if (bm != null)
+					bm.Dispose();
+				fillerBr.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -540,6 +546,7 @@ namespace EVMELIO.SimpleWidgets2.ColorCircleDemoApp
 			// 
 			// saveButton
 			// 
+			this.saveButton.Enabled = false;
 			this.saveButton.Location = new System.Drawing.Point(584, 48);
 			this.saveButton.Name = "saveButton";
 			this.saveButton.Size = new System.Drawing.Size(48, 23);
