@@ -181,54 +181,62 @@ namespace EVMELIO.SimpleWidgets2.ExplorerApp
         {
             // The dialog starts from the colour currently shown in the swatch label, so the swatch
             // BackColor is the only store of the picked colour.
-            WebColorPickerDialog colorPickerDialog = new WebColorPickerDialog(
+            using (WebColorPickerDialog colorPickerDialog = new WebColorPickerDialog(
                 webColorLabel.BackColor,
                 webColorButton
-            );
-            // On Cancel the swatch and the name label keep their previous values.
-            if (colorPickerDialog.ShowDialog() == DialogResult.OK)
+            ))
             {
-                webColorTextLabel.Text = colorPickerDialog.ColorName;
-                webColorLabel.BackColor = colorPickerDialog.Color;
+                // On Cancel the swatch and the name label keep their previous values.
+                if (colorPickerDialog.ShowDialog() == DialogResult.OK)
+                {
+                    webColorTextLabel.Text = colorPickerDialog.ColorName;
+                    webColorLabel.BackColor = colorPickerDialog.Color;
+                }
             }
         }
 
         private void systemColorButton_Click(object sender, System.EventArgs e)
         {
-            SystemColorPickerDialog colorPickerDialog = new SystemColorPickerDialog(
+            using (SystemColorPickerDialog colorPickerDialog = new SystemColorPickerDialog(
                 systemColorLabel.BackColor,
                 systemColorButton
-            );
-            if (colorPickerDialog.ShowDialog() == DialogResult.OK)
+            ))
             {
-                systemColorTextLabel.Text = colorPickerDialog.ColorName;
-                systemColorLabel.BackColor = colorPickerDialog.Color;
+                if (colorPickerDialog.ShowDialog() == DialogResult.OK)
+                {
+                    systemColorTextLabel.Text = colorPickerDialog.ColorName;
+                    systemColorLabel.BackColor = colorPickerDialog.Color;
+                }
             }
         }
 
         private void customColorButton_Click(object sender, System.EventArgs e)
         {
-            CustomColorPickerDialog colorPickerDialog = new CustomColorPickerDialog(
+            using (CustomColorPickerDialog colorPickerDialog = new CustomColorPickerDialog(
                 customColorLabel.BackColor,
                 customColorButton
-            );
-            if (colorPickerDialog.ShowDialog() == DialogResult.OK)
+            ))
             {
-                customColorTextLabel.Text = colorPickerDialog.ColorName;
-                customColorLabel.BackColor = colorPickerDialog.Color;
+                if (colorPickerDialog.ShowDialog() == DialogResult.OK)
+                {
+                    customColorTextLabel.Text = colorPickerDialog.ColorName;
+                    customColorLabel.BackColor = colorPickerDialog.Color;
+                }
             }
         }
 
         private void comboColorButton_Click(object sender, System.EventArgs e)
         {
-            ComboColorPickerDialog colorPickerDialog = new ComboColorPickerDialog(
+            using (ComboColorPickerDialog colorPickerDialog = new ComboColorPickerDialog(
                 comboColorLabel.BackColor,
                 comboColorButton
-            );
-            if (colorPickerDialog.ShowDialog() == DialogResult.OK)
+            ))
             {
-                comboColorTextLabel.Text = colorPickerDialog.ColorName;
-                comboColorLabel.BackColor = colorPickerDialog.Color;
+                if (colorPickerDialog.ShowDialog() == DialogResult.OK)
+                {
+                    comboColorTextLabel.Text = colorPickerDialog.ColorName;
+                    comboColorLabel.BackColor = colorPickerDialog.Color;
+                }
             }
         }
 
@@ -261,37 +269,43 @@ namespace EVMELIO.SimpleWidgets2.ExplorerApp
         {
             // The panel's current blend seeds the editor. The panel changes only when the user
             // accepts.
-            ColorGradientEditorDialog form = new ColorGradientEditorDialog(
+            using (ColorGradientEditorDialog form = new ColorGradientEditorDialog(
                 linearGradientPanel.Blend,
                 colorGradientEditButton
-            );
-            if (form.ShowDialog() == DialogResult.OK)
+            ))
             {
-                linearGradientPanel.Blend = form.Blend;
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    linearGradientPanel.Blend = form.Blend;
+                }
             }
         }
 
         private void fillerEditButton_Click(object sender, System.EventArgs e)
         {
-            FillerEditorDialog form = new FillerEditorDialog(
+            using (FillerEditorDialog form = new FillerEditorDialog(
                 fillerPanel.Filler,
                 fillerEditButton
-            );
-            if (form.ShowDialog() == DialogResult.OK)
+            ))
             {
-                fillerPanel.Filler = form.Filler;
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    fillerPanel.Filler = form.Filler;
+                }
             }
         }
 
         private void filler2EditButton_Click(object sender, System.EventArgs e)
         {
-            Filler2EditorDialog form = new Filler2EditorDialog(
+            using (Filler2EditorDialog form = new Filler2EditorDialog(
                 filler2Panel.Filler,
                 filler2EditButton
-            );
-            if (form.ShowDialog() == DialogResult.OK)
+            ))
             {
-                filler2Panel.Filler = form.Filler;
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    filler2Panel.Filler = form.Filler;
+                }
             }
         }
 
@@ -308,31 +322,35 @@ namespace EVMELIO.SimpleWidgets2.ExplorerApp
         {
             // The field line starts as a new Line, not the instance the designer put in the
             // panels. The first edit therefore starts from that field's state.
-            LineEditorDialog form = new LineEditorDialog(
+            using (LineEditorDialog form = new LineEditorDialog(
                 this.line,
                 lineEditButton
-            );
-            if (form.ShowDialog() == DialogResult.OK)
+            ))
             {
-                // The same Line instance goes to both preview panels, so one edit shows on the
-                // white and the black background alike.
-                this.line = form.Line;
-                linePanel1.Line = line;
-                linePanel2.Line = line;
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    // The same Line instance goes to both preview panels, so one edit shows on the
+                    // white and the black background alike.
+                    this.line = form.Line;
+                    linePanel1.Line = line;
+                    linePanel2.Line = line;
+                }
             }
         }
 
         private void polygonEditorButton_Click(object sender, System.EventArgs e)
         {
-            PolygonEditorDialog form = new PolygonEditorDialog(
+            using (PolygonEditorDialog form = new PolygonEditorDialog(
                 this.poly,
                 polygonEditorButton
-            );
-            if (form.ShowDialog() == DialogResult.OK)
+            ))
             {
-                // The polygon is only kept in the field and passed to the next editor session;
-                // nothing on this form draws it.
-                this.poly = form.Polygon;
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    // The polygon is only kept in the field and passed to the next editor session;
+                    // nothing on this form draws it.
+                    this.poly = form.Polygon;
+                }
             }
         }
 
