@@ -601,31 +601,37 @@ namespace EVMELIO.SpiralTrackBar.ExplorerApp
             // Pattern shared by the Edit buttons: the dialog starts from the control's current
             // object. Its result is assigned only on OK, and the preview panel is then refreshed.
             // Cancel leaves the control unchanged.
-            FillerEditorDialog dlg = new FillerEditorDialog(sp.BackgroundFill);
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (FillerEditorDialog dlg = new FillerEditorDialog(sp.BackgroundFill))
             {
-                sp.BackgroundFill = dlg.Filler;
-                UpdateBackFill();
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    sp.BackgroundFill = dlg.Filler;
+                    UpdateBackFill();
+                }
             }
         }
 
         private void trackBorderButton_Click(object sender, System.EventArgs e)
         {
-            LineEditorDialog dlg = new LineEditorDialog(sp.TrackBorder);
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (LineEditorDialog dlg = new LineEditorDialog(sp.TrackBorder))
             {
-                sp.TrackBorder = dlg.Line;
-                UpdateTrackBorder();
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    sp.TrackBorder = dlg.Line;
+                    UpdateTrackBorder();
+                }
             }
         }
 
         private void trackFillButton_Click(object sender, System.EventArgs e)
         {
-            Filler2EditorDialog dlg = new Filler2EditorDialog(sp.TrackFill);
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (Filler2EditorDialog dlg = new Filler2EditorDialog(sp.TrackFill))
             {
-                sp.TrackFill = dlg.Filler;
-                UpdateTrackFill();
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    sp.TrackFill = dlg.Filler;
+                    UpdateTrackFill();
+                }
             }
         }
 
@@ -653,11 +659,13 @@ namespace EVMELIO.SpiralTrackBar.ExplorerApp
 
         private void tickLineButton_Click(object sender, System.EventArgs e)
         {
-            LineEditorDialog dlg = new LineEditorDialog(sp.TickLine);
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (LineEditorDialog dlg = new LineEditorDialog(sp.TickLine))
             {
-                sp.TickLine = dlg.Line;
-                UpdateTickLine();
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    sp.TickLine = dlg.Line;
+                    UpdateTickLine();
+                }
             }
         }
 
@@ -723,31 +731,37 @@ namespace EVMELIO.SpiralTrackBar.ExplorerApp
 
         private void markerBorderButton_Click(object sender, System.EventArgs e)
         {
-            LineEditorDialog dlg = new LineEditorDialog(sp.MarkerBorder);
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (LineEditorDialog dlg = new LineEditorDialog(sp.MarkerBorder))
             {
-                sp.MarkerBorder = dlg.Line;
-                UpdateMarkerBorder();
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    sp.MarkerBorder = dlg.Line;
+                    UpdateMarkerBorder();
+                }
             }
         }
 
         private void markerFillButton_Click(object sender, System.EventArgs e)
         {
-            Filler2EditorDialog dlg = new Filler2EditorDialog(sp.MarkerFill);
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (Filler2EditorDialog dlg = new Filler2EditorDialog(sp.MarkerFill))
             {
-                sp.MarkerFill = dlg.Filler;
-                UpdateMarkerFill();
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    sp.MarkerFill = dlg.Filler;
+                    UpdateMarkerFill();
+                }
             }
         }
 
         private void markerPolyButton_Click(object sender, System.EventArgs e)
         {
             // There is no preview panel for the marker shape, so nothing is refreshed after OK.
-            PolygonEditorDialog dlg = new PolygonEditorDialog(sp.MarkerShape);
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (PolygonEditorDialog dlg = new PolygonEditorDialog(sp.MarkerShape))
             {
-                sp.MarkerShape = dlg.Polygon;
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    sp.MarkerShape = dlg.Polygon;
+                }
             }
         }
 
@@ -789,78 +803,83 @@ namespace EVMELIO.SpiralTrackBar.ExplorerApp
         private void genCodeButton_Click(object sender, System.EventArgs e)
         {
             // "spiral" is the variable name passed for use in the generated setup code.
-            GeneratedCodeDialog dlg = new GeneratedCodeDialog(sp.GenerateCode("spiral"));
-            dlg.ShowDialog();
+            using (GeneratedCodeDialog dlg = new GeneratedCodeDialog(sp.GenerateCode("spiral")))
+            {
+                dlg.ShowDialog();
+            }
         }
 
         private void saveConfigButton_Click(object sender, System.EventArgs e)
         {
-            SaveFileDialog dlg = new SaveFileDialog();
-            dlg.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
-            // FilterIndex counts from 1, so 2 preselects "All files (*.*)".
-            dlg.FilterIndex = 2;
-            dlg.RestoreDirectory = true;
-            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (SaveFileDialog dlg = new SaveFileDialog())
             {
-                try
+                dlg.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
+                // FilterIndex counts from 1, so 2 preselects "All files (*.*)".
+                dlg.FilterIndex = 2;
+                dlg.RestoreDirectory = true;
+                if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    // The whole control is serialized as XML, even though the file filter offers
-                    // .txt.
-                    XmlSerializer ser = new XmlSerializer(typeof(SpiralTrackBar));
-                    using (System.IO.TextWriter writer = new System.IO.StreamWriter(dlg.FileName))
+                    try
                     {
-                        ser.Serialize(writer, sp);
+                        // The whole control is serialized as XML, even though the file filter offers
+                        // .txt.
+                        XmlSerializer ser = new XmlSerializer(typeof(SpiralTrackBar));
+                        using (System.IO.TextWriter writer = new System.IO.StreamWriter(dlg.FileName))
+                        {
+                            ser.Serialize(writer, sp);
+                        }
                     }
-                }
-                catch (Exception exc)
-                {
-                    // Failures to write or serialize are shown to the user, and the control stays
-                    // as it was.
-                    MessageBox.Show("Unable to save config: " + exc.Message);
+                    catch (Exception exc)
+                    {
+                        // Failures to write or serialize are shown to the user, and the control stays
+                        // as it was.
+                        MessageBox.Show("Unable to save config: " + exc.Message);
+                    }
                 }
             }
         }
 
         private void loadConfigButton_Click(object sender, System.EventArgs e)
         {
-            OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
-            dlg.FilterIndex = 2;
-            dlg.RestoreDirectory = true;
-            // Names of files that do not exist are rejected by the dialog before any read is
-            // attempted.
-            dlg.CheckFileExists = true;
-            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (OpenFileDialog dlg = new OpenFileDialog())
             {
-                try
+                dlg.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
+                dlg.FilterIndex = 2;
+                dlg.RestoreDirectory = true;
+                // Names of files that do not exist are rejected by the dialog before any read is
+                // attempted.
+                dlg.CheckFileExists = true;
+                if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    XmlSerializer ser = new XmlSerializer(typeof(SpiralTrackBar));
-                    XmlReaderSettings settings = new XmlReaderSettings();
-                    // Documents with a DTD are refused, and the null resolver fetches no external
-                    // resources. Such files end in the catch below.
-                    settings.DtdProcessing = DtdProcessing.Prohibit;
-                    settings.XmlResolver = null;
-                    using (System.IO.TextReader reader = new System.IO.StreamReader(dlg.FileName))
-                    using (XmlReader xmlReader = XmlReader.Create(reader, settings))
+                    try
                     {
-                        // The file is read into a separate instance, which is never placed on the
-                        // form.
-                        SpiralTrackBar sp2 = (SpiralTrackBar)ser.Deserialize(xmlReader);
-                        // Properties are copied into the existing control, so its event wiring,
-                        // docking and place in splitter2 are kept.
-                        sp.CopyPropertiesFrom(sp2);
+                        XmlSerializer ser = new XmlSerializer(typeof(SpiralTrackBar));
+                        XmlReaderSettings settings = new XmlReaderSettings();
+                        // Documents with a DTD are refused, and the null resolver fetches no external
+                        // resources. Such files end in the catch below.
+                        settings.DtdProcessing = DtdProcessing.Prohibit;
+                        settings.XmlResolver = null;
+                        using (System.IO.TextReader reader = new System.IO.StreamReader(dlg.FileName))
+                        using (XmlReader xmlReader = XmlReader.Create(reader, settings))
+                        {
+                            // The file is read into a separate instance, which is never placed on the
+                            // form.
+                            SpiralTrackBar sp2 = (SpiralTrackBar)ser.Deserialize(xmlReader);
+                            // Properties are copied into the existing control, so its event wiring,
+                            // docking and place in splitter2 are kept.
+                            sp.CopyPropertiesFrom(sp2);
+                        }
+                        // Runs after the reader is closed, and only when reading succeeded, so the
+                        // editors show the loaded settings.
+                        UpdateAll();
                     }
-                    // Runs after the reader is closed, and only when reading succeeded, so the
-                    // editors show the loaded settings.
-                    UpdateAll();
-                }
-                catch (Exception exc)
-                {
-                    // On failure the editors are not refreshed.
-                    MessageBox.Show("Unable to read config: " + exc.Message);
+                    catch (Exception exc)
+                    {
+                        // On failure the editors are not refreshed.
+                        MessageBox.Show("Unable to read config: " + exc.Message);
+                    }
                 }
             }
-
         }
 
         /// <summary>

@@ -48,13 +48,15 @@ namespace EVMELIO.SimpleWidgets2
         /// </summary>
         protected bool PickColor(Label swatch)
         {
-            ComboColorPickerDialog dialog = new ComboColorPickerDialog(swatch.BackColor, swatch);
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            using (ComboColorPickerDialog dialog = new ComboColorPickerDialog(swatch.BackColor, swatch))
             {
-                swatch.BackColor = dialog.Color;
-                return true;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    swatch.BackColor = dialog.Color;
+                    return true;
+                }
+                return false;
             }
-            return false;
         }
 
         private void InitializeComponent()

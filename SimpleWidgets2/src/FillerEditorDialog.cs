@@ -105,11 +105,13 @@ namespace EVMELIO.SimpleWidgets2
 
         private void gradientButton_Click(object sender, EventArgs e)
         {
-            ColorGradientEditorDialog dialog = new ColorGradientEditorDialog(filler.Blend, gradientButton);
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            using (ColorGradientEditorDialog dialog = new ColorGradientEditorDialog(filler.Blend, gradientButton))
             {
-                filler.Blend = dialog.Blend;
-                UpdatePreview();
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    filler.Blend = dialog.Blend;
+                    UpdatePreview();
+                }
             }
         }
 
